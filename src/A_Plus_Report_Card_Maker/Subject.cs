@@ -1,0 +1,163 @@
+using System;
+using System.Windows.Forms;
+using System.Collections;
+using System.Drawing;
+
+namespace A_Plus_Report_Card_Maker
+{
+    class Subject
+    {
+        public string subjectName;
+        ArrayList grades;
+        int width;
+        int height;
+        int space;
+
+        public ArrayList quizGrades;
+        public ArrayList testGrades;
+        public string letterGrade;
+        public double qrtExam;
+
+        Font font;
+
+        Graphics g;
+        public double getQuarterGrade()
+        {
+            double a = 0;
+            int foo = 0;
+            foreach (double x in quizGrades)
+            {
+                if (x != -1)
+                {
+                    a += x;
+                    foo++;
+                }
+            }
+            a = a / foo;
+            double b = 0;
+            int bar = 0;
+            foreach (double x in testGrades)
+            {
+                if (x != -1)
+                {
+                    b += x;
+                    bar++;
+                }
+            }
+            b = b / bar;
+            if (qrtExam != -1)
+            {
+                if (bar == 0)
+                {
+                    return ((Math.Round(a, 2)) + qrtExam) / 2;
+                }
+                else if (foo == 0)
+                {
+                    return (Math.Round(b, 2) + qrtExam) / 2;
+                }
+                else return Math.Round((a + b + qrtExam) / 3, 2);
+            }
+            else
+            {
+                if (bar == 0)
+                {
+                    return Math.Round(a, 2);
+                }
+                else if (foo == 0)
+                {
+                    return Math.Round(b, 2);
+                }
+                else return Math.Round((a + b + b) / 3, 2);
+            }
+
+        }
+
+        public Subject(Graphics g, string subjectName, int width, int height)
+        {
+            this.g = g;
+            this.subjectName = subjectName;
+            this.grades = new ArrayList();
+            this.width = width;
+            this.height = height;
+            this.space = 40;
+            font = new Font("Tahoma", 8);
+            quizGrades = new ArrayList();
+            testGrades = new ArrayList();
+            letterGrade = "X";
+            qrtExam = 0;
+        }
+        public void Draw(int index, bool lines, bool second)
+        {
+            int y = (index * space) + 1;
+            g.DrawRectangle(new Pen(new SolidBrush(Color.Black), 2), new Rectangle(1, y, width - 2, space));
+            g.DrawString(subjectName, new Font("Tahoma", 12), Brushes.Black, new System.Drawing.Point(4, y + 8));
+
+            // Draw Quiz Grades
+            int f = 0;
+
+            string text = "";
+            int x = 0;
+            int last = 0;
+            for (int i = 0; i <= 9; i++)
+            {
+                x = 180 + (i * ((width - 80 - 180) / 9));
+                if (i != 0)
+                {
+                    text = Convert.ToString(quizGrades[f++]);
+                    if (text == "-1") text = "";
+                    else g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 2));
+                }
+                else
+                    g.DrawString("Daily/Quiz:", font, Brushes.Black, new Point(x - 24, y + 2));
+
+                if (lines && i != 0)
+                    g.DrawLine(Pens.Gray, new Point(x-4, y), new Point(x-4, y + space));
+
+                if (i == 1) last = x - 4;
+
+                if (lines && i == 9)
+                {
+                    g.DrawLine(Pens.Gray, new Point(last, y + 14), new Point((width - 44), y + 14));
+                    g.DrawLine(Pens.Gray, new Point(last, y + 26), new Point((width - 44), y + 26));
+                }
+            }
+
+            for (int i = 0; i <= 9; i++)
+            {
+                x = 180 + (i * ((width - 80 - 180) / 9));
+                if (i != 0)
+                {
+                    text = Convert.ToString(quizGrades[f++]);
+                    if (text == "-1") text = "";
+                    g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 14));
+                }
+                else if (second)
+                    g.DrawString("Daily/Quiz:", font, Brushes.Black, new Point(x - 24, y + 14));
+            }
+
+            // Draw Test Grades.
+            f = 0;
+            for (int i = 0; i <= 9; i++)
+            {
+                x = 180 + (i * ((width - 80 - 180) / 9));
+
+                if (i != 0)
+                {
+                    text = Convert.ToString(testGrades[f++]);
+                    if (text == "-1") text = "";
+                    if (i == 9 && qrtExam != -1)
+                        g.DrawString(Convert.ToString(qrtExam), font, Brushes.Blue, new Point(x, y + 26));
+                    else
+                        g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 26));
+                }
+                else
+                    g.DrawString("Test:", font, Brushes.Black, new Point(x+3 , y + 26));
+
+            }
+            // Draw Quarter grade
+            g.DrawString(Convert.ToString(getQuarterGrade()), font, Brushes.Red, new Point(width - 40, y + 8));
+            g.DrawString(letterGrade, font, Brushes.Black, new Point(width - 40, y + 19)); // letter grade on the right
+            g.DrawLine(Pens.Black, new Point(width - 44, y), new Point(width - 44, y + space));
+        }
+    }
+}
