@@ -789,6 +789,8 @@ namespace A_Plus_Report_Card_Maker
         public double qtr12;
         public double qtr21;
         public double qtr22;
+        public string letterGradeYear;
+        public string yearGrade;
 
         // Properties
         public string yearLetterGrade
@@ -812,7 +814,7 @@ namespace A_Plus_Report_Card_Maker
             }
             set
             {
-                this.yearLetterGrade = value;
+                this.letterGradeYear = value;
             }
         }
 
@@ -833,7 +835,7 @@ namespace A_Plus_Report_Card_Maker
             }
             set
             {
-                this.YearGrade = value;
+                this.yearGrade = value;
             }
         }
 

@@ -11,6 +11,8 @@ namespace A_Plus_Report_Card_Maker
         public string letterGradeQtr1;
         public string letterGradeQtr2;
         public LetterGrade lgx;
+        public string letterGradeSem;
+        public string semesterGrade;
         #endregion
 
         #region SemesterLetterGrade
@@ -27,7 +29,7 @@ namespace A_Plus_Report_Card_Maker
             }
             set 
             { 
-                SemesterLetterGrade = value; 
+                letterGradeSem = value; 
             }
         }
         #endregion
@@ -44,7 +46,7 @@ namespace A_Plus_Report_Card_Maker
             }
             set 
             { 
-                SemesterGrade = value; 
+                semesterGrade = value; 
             }
         }
         #endregion

@@ -45,6 +45,8 @@ namespace A_Plus_Report_Card_Maker
                 }
             }
             b = b / bar;
+            if (foo == 0 && bar == 0)
+                return qrtExam == -1 ? 0 : qrtExam;
             if (qrtExam != -1)
             {
                 if (bar == 0)

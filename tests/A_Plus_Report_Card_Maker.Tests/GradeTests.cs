@@ -82,6 +82,8 @@ namespace A_Plus_Report_Card_Maker.Tests
         [InlineData(true, true, -1, 85)]
         [InlineData(true, false, -1, 95)]
         [InlineData(false, true, -1, 80)]
+        [InlineData(false, false, 86, 86)]
+        [InlineData(false, false, -1, 0)]
         public void SubjectQuarterGrade(bool quizzes, bool tests, double exam, double expected)
         {
             Subject subj = Subject("Math", quizzes ? new double[] { 90, 100 } : new double[0],
