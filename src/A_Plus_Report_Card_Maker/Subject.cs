@@ -23,53 +23,53 @@ namespace A_Plus_Report_Card_Maker
         Graphics g;
         public double getQuarterGrade()
         {
-            double a = 0;
-            int foo = 0;
+            double quizAverage = 0;
+            int quizCount = 0;
             foreach (double x in quizGrades)
             {
                 if (x != -1)
                 {
-                    a += x;
-                    foo++;
+                    quizAverage += x;
+                    quizCount++;
                 }
             }
-            a = a / foo;
-            double b = 0;
-            int bar = 0;
+            quizAverage = quizAverage / quizCount;
+            double testAverage = 0;
+            int testCount = 0;
             foreach (double x in testGrades)
             {
                 if (x != -1)
                 {
-                    b += x;
-                    bar++;
+                    testAverage += x;
+                    testCount++;
                 }
             }
-            b = b / bar;
-            if (foo == 0 && bar == 0)
+            testAverage = testAverage / testCount;
+            if (quizCount == 0 && testCount == 0)
                 return qrtExam == -1 ? 0 : qrtExam;
             if (qrtExam != -1)
             {
-                if (bar == 0)
+                if (testCount == 0)
                 {
-                    return ((Math.Round(a, 2)) + qrtExam) / 2;
+                    return ((Math.Round(quizAverage, 2)) + qrtExam) / 2;
                 }
-                else if (foo == 0)
+                else if (quizCount == 0)
                 {
-                    return (Math.Round(b, 2) + qrtExam) / 2;
+                    return (Math.Round(testAverage, 2) + qrtExam) / 2;
                 }
-                else return Math.Round((a + b + qrtExam) / 3, 2);
+                else return Math.Round((quizAverage + testAverage + qrtExam) / 3, 2);
             }
             else
             {
-                if (bar == 0)
+                if (testCount == 0)
                 {
-                    return Math.Round(a, 2);
+                    return Math.Round(quizAverage, 2);
                 }
-                else if (foo == 0)
+                else if (quizCount == 0)
                 {
-                    return Math.Round(b, 2);
+                    return Math.Round(testAverage, 2);
                 }
-                else return Math.Round((a + b + b) / 3, 2);
+                else return Math.Round((quizAverage + testAverage + testAverage) / 3, 2);
             }
 
         }
