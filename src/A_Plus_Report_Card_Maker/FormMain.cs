@@ -114,9 +114,9 @@ namespace A_Plus_Report_Card_Maker
             subj.quizGrades = quizGrades;
             subj.testGrades = testGrades;
             if (textBox4.Text.Trim() != "")
-                subj.qrtExam = Convert.ToDouble(textBox4.Text);
+                subj.qtrExam = Convert.ToDouble(textBox4.Text);
             else
-                subj.qrtExam = -1;
+                subj.qtrExam = -1;
 
             ArrayList qtr = quarters[comboBox1.SelectedIndex];
             int i = 0;

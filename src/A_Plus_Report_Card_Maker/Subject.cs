@@ -16,7 +16,7 @@ namespace A_Plus_Report_Card_Maker
         public ArrayList quizGrades;
         public ArrayList testGrades;
         public string letterGrade;
-        public double qrtExam;
+        public double qtrExam;
 
         Font font;
 
@@ -46,18 +46,18 @@ namespace A_Plus_Report_Card_Maker
             }
             testAverage = testAverage / testCount;
             if (quizCount == 0 && testCount == 0)
-                return qrtExam == -1 ? 0 : qrtExam;
-            if (qrtExam != -1)
+                return qtrExam == -1 ? 0 : qtrExam;
+            if (qtrExam != -1)
             {
                 if (testCount == 0)
                 {
-                    return ((Math.Round(quizAverage, 2)) + qrtExam) / 2;
+                    return ((Math.Round(quizAverage, 2)) + qtrExam) / 2;
                 }
                 else if (quizCount == 0)
                 {
-                    return (Math.Round(testAverage, 2) + qrtExam) / 2;
+                    return (Math.Round(testAverage, 2) + qtrExam) / 2;
                 }
-                else return Math.Round((quizAverage + testAverage + qrtExam) / 3, 2);
+                else return Math.Round((quizAverage + testAverage + qtrExam) / 3, 2);
             }
             else
             {
@@ -86,7 +86,7 @@ namespace A_Plus_Report_Card_Maker
             quizGrades = new ArrayList();
             testGrades = new ArrayList();
             letterGrade = "X";
-            qrtExam = 0;
+            qtrExam = 0;
         }
         public void Draw(int index, bool lines, bool second)
         {
@@ -147,8 +147,8 @@ namespace A_Plus_Report_Card_Maker
                 {
                     text = Convert.ToString(testGrades[f++]);
                     if (text == "-1") text = "";
-                    if (i == 9 && qrtExam != -1)
-                        g.DrawString(Convert.ToString(qrtExam), font, Brushes.Blue, new Point(x, y + 26));
+                    if (i == 9 && qtrExam != -1)
+                        g.DrawString(Convert.ToString(qtrExam), font, Brushes.Blue, new Point(x, y + 26));
                     else
                         g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 26));
                 }

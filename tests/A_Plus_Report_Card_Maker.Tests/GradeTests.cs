@@ -36,7 +36,7 @@ namespace A_Plus_Report_Card_Maker.Tests
             Subject subj = new Subject(g, name, 760, 530);
             subj.quizGrades = Grades(18, quizzes);
             subj.testGrades = Grades(9, tests);
-            subj.qrtExam = exam;
+            subj.qtrExam = exam;
             return subj;
         }
 
