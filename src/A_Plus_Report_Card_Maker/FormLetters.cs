@@ -810,7 +810,7 @@ namespace A_Plus_Report_Card_Maker
                 }
                 // Both semesters have scores here, so the year letter comes from their plain mean;
                 // for example 88 and 93 give 90.5, which is then graded by lgx.
-                return this.lgx.GetLetterGrade((double)((this.semesterGrade1 + this.semesterGrade2) / 2.0));
+                return this.lgx.GetLetterGrade((this.semesterGrade1 + this.semesterGrade2) / 2.0);
             }
             set
             {
@@ -827,11 +827,11 @@ namespace A_Plus_Report_Card_Maker
                 // result is "0".
                 if ((this.semesterGrade1 == 0.0) || (this.semesterGrade2 == 0.0))
                 {
-                    return Convert.ToString((double)Math.Round(((double)(this.semesterGrade1 + this.semesterGrade2)), 2));
+                    return Convert.ToString(Math.Round(this.semesterGrade1 + this.semesterGrade2, 2));
                 }
                 // Mean of the two semesters rounded to two places; 85.5 and 90.25 give 87.875,
                 // shown as "87.88".
-                return Convert.ToString((double)Math.Round((double)((this.semesterGrade1 + this.semesterGrade2) / 2.0), 2));
+                return Convert.ToString(Math.Round((this.semesterGrade1 + this.semesterGrade2) / 2.0, 2));
             }
             set
             {

@@ -107,7 +107,7 @@ namespace A_Plus_Report_Card_Maker
                 {
                     text = Convert.ToString(quizGrades[f++]);
                     if (text == "-1") text = "";
-                    else g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 2));
+                    else g.DrawString(text, font, Brushes.Black, new Point(x, y + 2));
                 }
                 else
                     g.DrawString("Daily/Quiz:", font, Brushes.Black, new Point(x - 24, y + 2));
@@ -131,7 +131,7 @@ namespace A_Plus_Report_Card_Maker
                 {
                     text = Convert.ToString(quizGrades[f++]);
                     if (text == "-1") text = "";
-                    g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 14));
+                    g.DrawString(text, font, Brushes.Black, new Point(x, y + 14));
                 }
                 else if (second)
                     g.DrawString("Daily/Quiz:", font, Brushes.Black, new Point(x - 24, y + 14));
@@ -150,7 +150,7 @@ namespace A_Plus_Report_Card_Maker
                     if (i == 9 && qtrExam != -1)
                         g.DrawString(Convert.ToString(qtrExam), font, Brushes.Blue, new Point(x, y + 26));
                     else
-                        g.DrawString(Convert.ToString(text), font, Brushes.Black, new Point(x, y + 26));
+                        g.DrawString(text, font, Brushes.Black, new Point(x, y + 26));
                 }
                 else
                     g.DrawString("Test:", font, Brushes.Black, new Point(x+3 , y + 26));

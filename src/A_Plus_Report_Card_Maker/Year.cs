@@ -152,7 +152,7 @@ namespace A_Plus_Report_Card_Maker
                         g.DrawLine(Pens.Gray, new Point(xPos - 4, yPos), new Point(xPos - 4, yPos + height));
                 }
 
-                g.DrawString(Convert.ToString(subj.YearGrade), miniFont, Brushes.Red, new Point(width - 60, yPos + xLetter)); //Grade
+                g.DrawString(subj.YearGrade, miniFont, Brushes.Red, new Point(width - 60, yPos + xLetter)); //Grade
                 g.DrawString(subj.yearLetterGrade, miniFont, Brushes.Black, new Point(width - 60, yPos + yLetter)); //LetterGrade
                 g.DrawLine(Pens.Black, new Point(width - 64, yPos), new Point(width - 64, yPos + height));
             }
