@@ -79,7 +79,7 @@ namespace A_Plus_Report_Card_Maker
             int yPos = 0;
             int xPos = 0;
 
-            int xLetter = 5;
+            int yGrade = 5;
             int yLetter = 19;
 
             int c = 0;
@@ -98,12 +98,12 @@ namespace A_Plus_Report_Card_Maker
                     {
                         if (i == 1 && subj.quarterOneGrade != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.quarterOneGrade), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.quarterOneGrade), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.letterGradeQtr1, miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 2 && subj.quarterTwoGrade != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.quarterTwoGrade), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.quarterTwoGrade), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.letterGradeQtr2, miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                     }
@@ -111,7 +111,7 @@ namespace A_Plus_Report_Card_Maker
                         g.DrawLine(Pens.Gray, new Point(xPos - 4, yPos), new Point(xPos - 4, yPos + height));
                 }
 
-                g.DrawString(subj.SemesterGrade, miniFont, Brushes.Red, new Point(width - 60, yPos + xLetter)); //Grade
+                g.DrawString(subj.SemesterGrade, miniFont, Brushes.Red, new Point(width - 60, yPos + yGrade)); //Grade
                 g.DrawString(subj.SemesterLetterGrade, miniFont, Brushes.Black, new Point(width - 60, yPos + yLetter)); //LetterGrade
                 g.DrawLine(Pens.Black, new Point(width - 64, yPos), new Point(width - 64, yPos + height));
             }

@@ -100,7 +100,7 @@ namespace A_Plus_Report_Card_Maker
             int yPos = 0;
             int xPos = 0;
 
-            int xLetter = 5;
+            int yGrade = 5;
             int yLetter = 19;
 
             int c = 0;
@@ -119,32 +119,32 @@ namespace A_Plus_Report_Card_Maker
                     {
                         if (i == 1 && subj.qtr11 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.qtr11), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.qtr11), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.lgx.GetLetterGrade(subj.qtr11), miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 2 && subj.qtr12 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.qtr12), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.qtr12), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.lgx.GetLetterGrade(subj.qtr12), miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 3 && subj.semesterGrade1 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.semesterGrade1), miniFont, Brushes.Blue, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.semesterGrade1), miniFont, Brushes.Blue, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.letterGradeSem1, miniFont, Brushes.Blue, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 4 && subj.qtr21 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.qtr21), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.qtr21), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.lgx.GetLetterGrade(subj.qtr21), miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 5 && subj.qtr22 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.qtr22), miniFont, Brushes.Black, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.qtr22), miniFont, Brushes.Black, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.lgx.GetLetterGrade(subj.qtr22), miniFont, Brushes.Black, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                         if (i == 6 && subj.semesterGrade2 != 0)
                         {
-                            g.DrawString(Convert.ToString(subj.semesterGrade2), miniFont, Brushes.Blue, new Point(xPos, yPos + xLetter)); //Grade
+                            g.DrawString(Convert.ToString(subj.semesterGrade2), miniFont, Brushes.Blue, new Point(xPos, yPos + yGrade)); //Grade
                             g.DrawString(subj.letterGradeSem2, miniFont, Brushes.Blue, new Point(xPos, yPos + yLetter)); //LetterGrade
                         }
                     }
@@ -152,7 +152,7 @@ namespace A_Plus_Report_Card_Maker
                         g.DrawLine(Pens.Gray, new Point(xPos - 4, yPos), new Point(xPos - 4, yPos + height));
                 }
 
-                g.DrawString(subj.YearGrade, miniFont, Brushes.Red, new Point(width - 60, yPos + xLetter)); //Grade
+                g.DrawString(subj.YearGrade, miniFont, Brushes.Red, new Point(width - 60, yPos + yGrade)); //Grade
                 g.DrawString(subj.yearLetterGrade, miniFont, Brushes.Black, new Point(width - 60, yPos + yLetter)); //LetterGrade
                 g.DrawLine(Pens.Black, new Point(width - 64, yPos), new Point(width - 64, yPos + height));
             }
