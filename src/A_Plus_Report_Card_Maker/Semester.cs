@@ -22,10 +22,10 @@ namespace A_Plus_Report_Card_Maker
             this.lgx = lgx;
 
             //Are There Matching Subjects
-            int counter1 = 0;
-            int counter2 = 0;
-            int counter3 = 0;
-            bool flag = false;
+            int qtr2Index = 0;
+            int qtr1Index = 0;
+            int matchIndex = 0;
+            bool matched = false;
 
             ArrayList qtr1Clone = (ArrayList)qtr1.Clone();
             ArrayList qtr2Clone = (ArrayList)qtr2.Clone();
@@ -35,24 +35,24 @@ namespace A_Plus_Report_Card_Maker
             {
                 if (qtr2Clone.Count > 0)
                 {
-                    counter1 = 0;
+                    qtr2Index = 0;
                     foreach (Subject subj2 in qtr2Clone)
                     {
                         if (subj.subjectName == subj2.subjectName)
                         {
                             subjects.Add(new SemesterArray(subj.subjectName, subj.getQuarterGrade(), subj2.getQuarterGrade(), lgx));
-                            flag = true;
-                            counter3 = counter1;
+                            matched = true;
+                            matchIndex = qtr2Index;
                         }
-                        counter1++;
+                        qtr2Index++;
                     }
-                    if (flag)
+                    if (matched)
                     {
-                        flag = false;
-                        qtr2Clone.RemoveAt(counter3);
-                        listRemoveAtQtr1.Add(counter2);
+                        matched = false;
+                        qtr2Clone.RemoveAt(matchIndex);
+                        listRemoveAtQtr1.Add(qtr1Index);
                     }
-                    counter2++;
+                    qtr1Index++;
                 }
             }
 

@@ -22,10 +22,10 @@ namespace A_Plus_Report_Card_Maker
             all = new ArrayList();
 
             //Are There Matching Subjects
-            int counter1 = 0;
-            int counter2 = 0;
-            int counter3 = 0;
-            bool flag = false;
+            int sem2Index = 0;
+            int sem1Index = 0;
+            int matchIndex = 0;
+            bool matched = false;
 
             ArrayList sem1Clone = (ArrayList)sem1.Clone();
             ArrayList sem2Clone = (ArrayList)sem2.Clone();
@@ -35,7 +35,7 @@ namespace A_Plus_Report_Card_Maker
             {
                 if (sem2Clone.Count > 0)
                 {
-                    counter1 = 0;
+                    sem2Index = 0;
                     foreach (SemesterArray subj2 in sem2Clone)
                     {
                         if (subj.subjectName == subj2.subjectName)
@@ -48,18 +48,18 @@ namespace A_Plus_Report_Card_Maker
                                 subj.quarterTwoGrade,
                                 subj2.quarterOneGrade,
                                 subj2.quarterTwoGrade));
-                            flag = true;
-                            counter3 = counter1;
+                            matched = true;
+                            matchIndex = sem2Index;
                         }
-                        counter1++;
+                        sem2Index++;
                     }
-                    if (flag)
+                    if (matched)
                     {
-                        flag = false;
-                        sem2Clone.RemoveAt(counter3);
-                        listRemoveAtSem1.Add(counter2);
+                        matched = false;
+                        sem2Clone.RemoveAt(matchIndex);
+                        listRemoveAtSem1.Add(sem1Index);
                     }
-                    counter2++;
+                    sem1Index++;
                 }
             }
 
