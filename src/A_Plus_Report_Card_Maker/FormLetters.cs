@@ -84,7 +84,7 @@ namespace A_Plus_Report_Card_Maker
         private TextBox dm1;
         private TextBox dm2;
         private TextBox f;
-        private bool s;
+        private bool saved;
 
         /// <summary>
         /// Read by the caller after the form closes to tell Save apart from Cancel or closing the
@@ -94,11 +94,11 @@ namespace A_Plus_Report_Card_Maker
         {
             get
             {
-                return this.s;
+                return this.saved;
             }
             set
             {
-                this.s = value;
+                this.saved = value;
             }
         }
 
@@ -767,7 +767,7 @@ namespace A_Plus_Report_Card_Maker
             this.dm2.Text = this.textBox44.Text;
             this.f.Text = this.textBox36.Text;
             // Set before closing, so save already reads true once the window has gone.
-            this.s = true;
+            this.saved = true;
             MessageBox.Show("Grade Letters Saved!");
             base.Close();
         }

@@ -97,10 +97,10 @@ namespace A_Plus_Report_Card_Maker
         #endregion
 
         #region Save and Load
-        public void save(string t)
+        public void save(string path)
         {
-            if (File.Exists(t)) File.Delete(t);
-            StreamWriter sw = new StreamWriter(t);
+            if (File.Exists(path)) File.Delete(path);
+            StreamWriter sw = new StreamWriter(path);
             sw.WriteLine(getValue(a1));
             sw.WriteLine(getValue(a2));
             sw.WriteLine(getValue(am1));
@@ -127,11 +127,11 @@ namespace A_Plus_Report_Card_Maker
             sw.Close();
         }
 
-        public void load(string t)
+        public void load(string path)
         {
-            if (File.Exists(t))
+            if (File.Exists(path))
             {
-                StreamReader sr = new StreamReader(t);
+                StreamReader sr = new StreamReader(path);
                 a1.Text = sr.ReadLine();
                 a2.Text = sr.ReadLine();
                 am1.Text = sr.ReadLine();
