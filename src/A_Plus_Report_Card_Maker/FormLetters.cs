@@ -792,7 +792,6 @@ namespace A_Plus_Report_Card_Maker
         public string letterGradeYear;
         public string yearGrade;
 
-        // Properties
         public string yearLetterGrade
         {
             get
@@ -839,7 +838,6 @@ namespace A_Plus_Report_Card_Maker
             }
         }
 
-        // Methods
         public YearArray(string subjectName, double semesterGrade1, double semesterGrade2, LetterGrade lgx, double q1, double q2, double q3, double q4)
         {
             this.subjectName = subjectName;
