@@ -95,7 +95,7 @@ namespace A_Plus_Report_Card_Maker
             g.DrawString(subjectName, new Font("Tahoma", 12), Brushes.Black, new System.Drawing.Point(4, y + 8));
 
             // Draw Quiz Grades
-            int f = 0;
+            int gradeIndex = 0;
 
             string text = "";
             int x = 0;
@@ -105,7 +105,7 @@ namespace A_Plus_Report_Card_Maker
                 x = 180 + (i * ((width - 80 - 180) / 9));
                 if (i != 0)
                 {
-                    text = Convert.ToString(quizGrades[f++]);
+                    text = Convert.ToString(quizGrades[gradeIndex++]);
                     if (text == "-1") text = "";
                     else g.DrawString(text, font, Brushes.Black, new Point(x, y + 2));
                 }
@@ -129,7 +129,7 @@ namespace A_Plus_Report_Card_Maker
                 x = 180 + (i * ((width - 80 - 180) / 9));
                 if (i != 0)
                 {
-                    text = Convert.ToString(quizGrades[f++]);
+                    text = Convert.ToString(quizGrades[gradeIndex++]);
                     if (text == "-1") text = "";
                     g.DrawString(text, font, Brushes.Black, new Point(x, y + 14));
                 }
@@ -138,14 +138,14 @@ namespace A_Plus_Report_Card_Maker
             }
 
             // Draw Test Grades.
-            f = 0;
+            gradeIndex = 0;
             for (int i = 0; i <= 9; i++)
             {
                 x = 180 + (i * ((width - 80 - 180) / 9));
 
                 if (i != 0)
                 {
-                    text = Convert.ToString(testGrades[f++]);
+                    text = Convert.ToString(testGrades[gradeIndex++]);
                     if (text == "-1") text = "";
                     if (i == 9 && qtrExam != -1)
                         g.DrawString(Convert.ToString(qtrExam), font, Brushes.Blue, new Point(x, y + 26));
